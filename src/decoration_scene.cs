@@ -53,7 +53,7 @@ public class decoration_scene : MonoBehaviour
 		Config._Move ("mai", -13.49f, 2f, 1f, "bounce");
         Config.play_sound("yee",1);
         Config._Particle_Mode("Gud",1);
-        DorbeVan.ShowUnityAd();
+        TeldetixAli.ShowUnityAd();
     }
 	/// <summary>
 	/// Hides the current panel before showing the new one; panel 0 opens without sliding a tool bar

@@ -1,5 +1,4 @@
 using UnityEngine;
-using tk2dRuntime.TileMap;
 using UnityEngine.SceneManagement;
 
 namespace torvatro
@@ -206,9 +205,9 @@ namespace torvatro
             }
         }
         /// <summary>
-        /// Unlike _Particle_Mode, any value other than 1 stops the sound.
+        /// Unlike _Particle_Mode, any value other than 1 stops the sound; the name alone plays it.
         /// </summary>
-        public static void play_sound(string ob, int i)
+        public static void play_sound(string ob, int i = 1)
         {
             if (i == 1)
             {
