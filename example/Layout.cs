@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// The scenes' layouts, as the scene files would hold them: every object that the scene's scripts
+/// find by name or by a field, with the components they use, tags, colliders, and fields set.
+/// </summary>
+public static partial class Layout
+{
+    static readonly Dictionary<string, GameObject> made = new();
+
+    public static void Register()
+    {
+        Scene("main_menu", MainMenu);
+        Scene("wash_1", () => { });
+    }
+
+    static void Scene(string name, Action layout) => Player.Scenes[name] = () => { made.Clear(); layout(); };
+
+    /// <summary>The object of that name that the current layout made, active or not; else the
+    /// active one that GameObject.Find gives.</summary>
+    public static GameObject Named(string name) => made.TryGetValue(name, out var g) && g ? g : GameObject.Find(name);
+
+    static GameObject O(string name, float x = 0, float y = 0, GameObject parent = null, string tag = null, bool active = true)
+    {
+        var g = new GameObject(name);
+        if (parent) g.transform.parent = parent.transform;
+        g.transform.localPosition = new Vector3(x, y);
+        if (tag != null) g.tag = tag;
+        g.SetActive(active);
+        made[name] = g;
+        return g;
+    }
+
+    static GameObject With<T>(this GameObject g, Action<T> set = null) where T : Component, new()
+    {
+        var c = g.GetComponent<T>() ?? g.AddComponent<T>();
+        set?.Invoke(c);
+        return g;
+    }
+
+    static void Sounds(params string[] names)
+    {
+        foreach (var name in names) O(name).With<AudioSource>();
+    }
+
+    static void MainMenu()
+    {
+        O("main_scene").With<main_scene>();
+        O("Play_Button", 0, -1).With<SpriteRenderer>().With<BoxCollider>().With<tk2dButton>();
+        Sounds("coin");
+        O("pony care (1)").With<AudioSource>(s => s.Play()).With<BgSoundScript>();
+    }
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+using Xunit;
+
+// The engine's state is one per process.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Drives the game through Player as play.txt does; each test starts with a load.</summary>
+public abstract class Game
+{
+    static Game() => Layout.Register();
+
+    protected static void Load(string scene)
+    {
+        Player.Load(scene);
+        Player.Run(Time.deltaTime);
+    }
+
+    protected static void Send(string name, string method, object value = null) => GameObject.Find(name).SendMessage(method, value);
+
+    protected static T Of<T>(string name) where T : Component => Layout.Named(name).GetComponent<T>();
+}
