@@ -13,7 +13,8 @@ public static partial class Layout
     public static void Register()
     {
         Scene("main_menu", MainMenu);
-        Scene("wash_1", () => { });
+        Scene("wash_1", Wash1);
+        Scene("wash_2", () => { });
     }
 
     static void Scene(string name, Action layout) => Player.Scenes[name] = () => { made.Clear(); layout(); };
@@ -40,9 +41,29 @@ public static partial class Layout
         return g;
     }
 
+    static GameObject Sprite(this GameObject g, bool on = true) => g.With<SpriteRenderer>(r => r.enabled = on);
+
+    static GameObject Animated(this GameObject g, bool on = false) => g.With<Animator>(a => a.enabled = on);
+
+    static GameObject Box(this GameObject g, bool on = true) => g.With<BoxCollider>(c => c.enabled = on);
+
+    static GameObject Trigger(this GameObject g, bool on = true) => g.Box(on).With<BoxCollider>(c => c.isTrigger = true);
+
     static void Sounds(params string[] names)
     {
         foreach (var name in names) O(name).With<AudioSource>();
+    }
+
+    static void Particles(params string[] names)
+    {
+        foreach (var name in names) O(name).With<ParticleSystem>();
+    }
+
+    /// <summary>Next and back wait off screen until a step's end brings them in.</summary>
+    static void Buttons(float y)
+    {
+        O("next_button", 8, y).Sprite().With<tk2dButton>();
+        O("back_button", -8, y).Sprite().With<tk2dButton>();
     }
 
     static void MainMenu()

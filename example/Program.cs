@@ -55,6 +55,6 @@ static void Show(string name)
 {
     var g = Layout.Named(name);
     if (!g) { Console.WriteLine($"  {name}: gone"); return; }
-    Console.WriteLine($"  {name}: active {g.activeInHierarchy}");
+    Console.WriteLine($"  {name}: active {g.activeInHierarchy}, tag {g.tag}");
     foreach (var c in g.GetComponents<Component>()) Console.WriteLine("    " + c);
 }

@@ -69,8 +69,8 @@ public class iTween : MonoBehaviour
     void Update()
     {
         elapsed += Time.deltaTime;
-        float f = time > 0 ? Math.Min(1, elapsed / time) : 1;
-        Value = At(f * Length(points));
+        float f = elapsed >= time - 0.001f ? 1 : elapsed / time;
+        Value = f < 1 ? At(f * Length(points)) : points[^1];
         if (f < 1) return;
         if (loop == LoopType.none) Destroy(this);
         elapsed = 0;

@@ -20,10 +20,10 @@ public class MainMenuTests : Game
     public void MusicIsKeptPlayingAcrossTheLoad()
     {
         Load("main_menu");
-        var music = GameObject.Find("pony care (1)");
+        var music = Layout.Named("pony care (1)");
         Send("main_scene", "Play_Button");
         Player.Run(Time.deltaTime);
-        Assert.True(GameObject.Find("pony care (1)") == music);
+        Assert.True(music && music.activeInHierarchy);
         Assert.True(music.GetComponent<AudioSource>().isPlaying);
         Object.Destroy(music);
     }
