@@ -14,7 +14,8 @@ public static partial class Layout
     {
         Scene("main_menu", MainMenu);
         Scene("wash_1", Wash1);
-        Scene("wash_2", () => { });
+        Scene("wash_2", Wash2);
+        Scene("wash_3", () => { });
     }
 
     static void Scene(string name, Action layout) => Player.Scenes[name] = () => { made.Clear(); layout(); };
