@@ -15,7 +15,8 @@ public static partial class Layout
         Scene("main_menu", MainMenu);
         Scene("wash_1", Wash1);
         Scene("wash_2", Wash2);
-        Scene("wash_3", () => { });
+        Scene("wash_3", Wash3);
+        Scene("wash_4", () => { });
     }
 
     static void Scene(string name, Action layout) => Player.Scenes[name] = () => { made.Clear(); layout(); };
