@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
@@ -16,7 +17,8 @@ public static partial class Layout
         Scene("wash_1", Wash1);
         Scene("wash_2", Wash2);
         Scene("wash_3", Wash3);
-        Scene("wash_4", () => { });
+        Scene("wash_4", Wash4);
+        Scene("wash_5_eating", () => { });
     }
 
     static void Scene(string name, Action layout) => Player.Scenes[name] = () => { made.Clear(); layout(); };
@@ -50,6 +52,8 @@ public static partial class Layout
     static GameObject Box(this GameObject g, bool on = true) => g.With<BoxCollider>(c => c.enabled = on);
 
     static GameObject Trigger(this GameObject g, bool on = true) => g.Box(on).With<BoxCollider>(c => c.isTrigger = true);
+
+    static Sprite[] Art(params string[] names) => names.Select(name => new Sprite { name = name }).ToArray();
 
     static void Sounds(params string[] names)
     {

@@ -28,6 +28,15 @@ static IEnumerable<string> Expand(string line)
 static void Do(string line)
 {
     if (line.Length == 0 || line.StartsWith('#')) return;
+    if (line.StartsWith("if "))
+    {
+        // if OBJECT, COMPONENT: LINE carries out LINE only while the active OBJECT has that component.
+        int colon = line.IndexOf(": ");
+        var condition = line[3..colon].Split(", ");
+        var holder = GameObject.Find(condition[0]);
+        if (holder && holder.GetComponents<Component>().Any(c => c.GetType().Name == condition[1])) Do(line[(colon + 2)..]);
+        return;
+    }
     int space = line.IndexOf(' ');
     string verb = space < 0 ? line : line[..space];
     string[] args = space < 0 ? Array.Empty<string>() : line[(space + 1)..].Split(", ");

@@ -130,7 +130,7 @@ namespace UnityEngine
         /// <summary>The two stop overlapping: OnTriggerExit goes only to a pair that entered.</summary>
         public static void Leave(string a, string b)
         {
-            var pair = touching.FirstOrDefault(p => (p.a.name == a && p.b.name == b) || (p.a.name == b && p.b.name == a));
+            var pair = touching.FirstOrDefault(p => p.a && p.b && ((p.a.name == a && p.b.name == b) || (p.a.name == b && p.b.name == a)));
             if (pair.a is null) return;
             touching.Remove(pair);
             if (pair.a.gameObject) Engine.Send(pair.a.gameObject, "OnTriggerExit", pair.b);
