@@ -18,7 +18,8 @@ public static partial class Layout
         Scene("wash_2", Wash2);
         Scene("wash_3", Wash3);
         Scene("wash_4", Wash4);
-        Scene("wash_5_eating", () => { });
+        Scene("wash_5_eating", Wash5);
+        Scene("decoration_scene", () => { });
     }
 
     static void Scene(string name, Action layout) => Player.Scenes[name] = () => { made.Clear(); layout(); };
