@@ -19,7 +19,8 @@ public static partial class Layout
         Scene("wash_3", Wash3);
         Scene("wash_4", Wash4);
         Scene("wash_5_eating", Wash5);
-        Scene("decoration_scene", () => { });
+        Scene("decoration_scene", Decoration);
+        Scene("LoadingScene", () => { });
     }
 
     static void Scene(string name, Action layout) => Player.Scenes[name] = () => { made.Clear(); layout(); };
@@ -75,8 +76,8 @@ public static partial class Layout
 
     static void MainMenu()
     {
-        O("main_scene").With<main_scene>();
-        O("Play_Button", 0, -1).With<SpriteRenderer>().With<BoxCollider>().With<tk2dButton>();
+        O("main_scene").With<main_scene>().With<ShowAdsss>(ads => { ads.left_bottom = true; ads.unity = true; ads.android = true; });
+        O("Play_Button", 0, -1).With<SpriteRenderer>().With<BoxCollider>().With<tk2dButton>().With<JallyEffect>();
         Sounds("coin");
         O("pony care (1)").With<AudioSource>(s => s.Play()).With<BgSoundScript>();
     }

@@ -7,8 +7,8 @@ public static partial class Layout
     static void Wash4()
     {
         O("pony_collider").With<pony_trigger>().Trigger();
-        O("powder_tool", 4, 2).Sprite().With<Drag>();
-        O("powder_tool_pos", 1, 1).Sprite(false).Animated();
+        O("powder_tool", 4, 2, tag: "apple").Sprite().With<Drag>();
+        O("powder_tool_pos", 1, 1).Sprite(false).Animated().With<event_call>();
         O("drayer_tool_pos", 5, 3);
         O("eye_brow_top").Sprite();
         foreach (var eye in new[] { "close_eyes", "eye_brow_belw", "eye_brow_rbl", "main (6)", "main (8)" }) O(eye).Sprite(false);
@@ -31,7 +31,7 @@ public static partial class Layout
         Feeding(eats, "b1", "b2", "b3");
         O("eating_collider2", 0, 1).With<eating_trigger>().Trigger();
         O("GameObject").With<wash_4>(w => { w.polishing_objects = polishing; w.eats = eats; w.fruits = eats; });
-        Sounds("powder (1)", "taske");
+        Sounds("powder (1)", "taske", "gt (1)");
         Buttons(-0.9f);
     }
 
@@ -47,9 +47,9 @@ public static partial class Layout
             O(i == 1 ? "pos" : $"pos{i}", 0, 0.2f, basket);
             O($"fruit ({i})", 0, 0.2f, basket, tag: "eat_2").With<SpriteRenderer>(r => r.sprite = eats[i - 1]).With<Drag1>().Box(false);
         }
-        O("open", 0, 1).Sprite().Animated();
+        O("open", 0, 1).Sprite().Animated().With<event_call>();
         O("face1", 0, 1.5f);
         O("loadingBarFront", 0, 3.5f).With<Image>(bar => bar.fillAmount = 0);
-        Sounds("girl_smile (1)");
+        Sounds("girl_smile (1)", "bunny_eat (1)");
     }
 }
