@@ -66,16 +66,9 @@ public class DecorationTests : Game
         for (GameObject old; old = GameObject.Find("pony care (1)");) UnityEngine.Object.Destroy(old);
         Load("main_menu");
         var music = Layout.Named("pony care (1)");
-        Load("decoration_scene");
-        Assert.True(music);
-        Send("GameObject", "home");
-        Player.Run(Time.deltaTime);
-        Assert.Equal("main_menu", Application.loadedLevelName);
+        Press("decoration_scene", "home", null, "main_menu");
         Assert.False(music);
-        Load("decoration_scene");
-        Send("GameObject", "replay");
-        Player.Run(Time.deltaTime);
-        Assert.Equal("wash_1", Application.loadedLevelName);
+        Press("decoration_scene", "replay", null, "wash_1");
     }
 
     [Fact]

@@ -17,5 +17,14 @@ public abstract class Game
 
     protected static void Send(string name, string method, object value = null) => GameObject.Find(name).SendMessage(method, value);
 
+    /// <summary>Presses a button of the scene's GameObject; the next frame that scene is loaded.</summary>
+    protected static void Press(string scene, string method, object value, string loaded)
+    {
+        Load(scene);
+        Send("GameObject", method, value);
+        Player.Run(Time.deltaTime);
+        Assert.Equal(loaded, Application.loadedLevelName);
+    }
+
     protected static T Of<T>(string name) where T : Component => Layout.Named(name).GetComponent<T>();
 }

@@ -87,14 +87,12 @@ public class Wash1Tests : Game
     public void NextLoadsWash2AndBackTheMainMenu()
     {
         Load("wash_1");
+        var next = Of<tk2dButton>("next_button");
         Send("GameObject", "button", 2);
-        Assert.False(Of<tk2dButton>("next_button").enabled);
+        Assert.False(next.enabled);
         Player.Run(Time.deltaTime);
         Assert.Equal("wash_2", Application.loadedLevelName);
-        Load("wash_1");
-        Send("GameObject", "button", 1);
-        Player.Run(Time.deltaTime);
-        Assert.Equal("main_menu", Application.loadedLevelName);
+        Press("wash_1", "button", 1, "main_menu");
     }
 
     [Fact]

@@ -102,14 +102,8 @@ public class Wash2Tests : Game
     [Fact]
     public void NextLoadsWash3AndBackWash1()
     {
-        Load("wash_2");
-        Send("GameObject", "button", 2);
-        Player.Run(Time.deltaTime);
-        Assert.Equal("wash_3", Application.loadedLevelName);
-        Load("wash_2");
-        Send("GameObject", "button", 0);
-        Player.Run(Time.deltaTime);
-        Assert.Equal("wash_1", Application.loadedLevelName);
+        Press("wash_2", "button", 2, "wash_3");
+        Press("wash_2", "button", 0, "wash_1");
     }
 
     [Fact]

@@ -115,14 +115,8 @@ public class Wash3Tests : Game
     [Fact]
     public void NextLoadsWash4AndBackWash2()
     {
-        Load("wash_3");
-        Send("GameObject", "button", 2);
-        Player.Run(Time.deltaTime);
-        Assert.Equal("wash_4", Application.loadedLevelName);
-        Load("wash_3");
-        Send("GameObject", "button", 1);
-        Player.Run(Time.deltaTime);
-        Assert.Equal("wash_2", Application.loadedLevelName);
+        Press("wash_3", "button", 2, "wash_4");
+        Press("wash_3", "button", 1, "wash_2");
     }
 
     [Fact]

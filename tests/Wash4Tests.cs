@@ -111,14 +111,12 @@ public class Wash4Tests : Game
     [Fact]
     public void NextLoadsWash5AndBackWash3BothClearingTheBar()
     {
-        foreach (var (method, value, scene) in new[] { ("button", (object)2, "wash_5_eating"), ("next_button", null, "wash_5_eating"), ("button", 1, "wash_3") })
+        Press("wash_4", "next_button", null, "wash_5_eating");
+        foreach (var (button, scene) in new[] { (2, "wash_5_eating"), (1, "wash_3") })
         {
-            Load("wash_4");
             GameManager.Instance.fill_amount = 0.4f;
-            Send("GameObject", method, value);
-            Player.Run(Time.deltaTime);
-            Assert.Equal(scene, Application.loadedLevelName);
-            if (method == "button") Assert.Equal(0, GameManager.Instance.fill_amount);
+            Press("wash_4", "button", button, scene);
+            Assert.Equal(0, GameManager.Instance.fill_amount);
         }
     }
 }

@@ -100,11 +100,8 @@ public class Wash5Tests : Game
     {
         foreach (var (button, scene) in new[] { (2, "decoration_scene"), (1, "wash_4") })
         {
-            Load("wash_5_eating");
             GameManager.Instance.fill_amount = 0.4f;
-            Send("GameObject", "button", button);
-            Player.Run(Time.deltaTime);
-            Assert.Equal(scene, Application.loadedLevelName);
+            Press("wash_5_eating", "button", button, scene);
             Assert.Equal(0, GameManager.Instance.fill_amount);
         }
     }
