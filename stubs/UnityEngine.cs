@@ -181,7 +181,6 @@ namespace UnityEngine
             set => eulerAngles = new(0, 0, MathF.Atan2(value.z, value.w) * 360 / MathF.PI);
         }
 
-        public int childCount => children.Count;
         public Transform GetChild(int index) => children[index];
 
         internal void Attach(Transform newParent)
@@ -285,7 +284,6 @@ namespace UnityEngine
     {
         public const float PixelsPerUnit = 100;
         public static Camera main { get; } = new();
-        public bool orthographic => true;
         public Vector3 ScreenToWorldPoint(Vector3 position) => new(position.x / PixelsPerUnit, position.y / PixelsPerUnit, position.z);
     }
 
