@@ -77,7 +77,7 @@ public static partial class Layout
     static void MainMenu()
     {
         O("main_scene").With<main_scene>().With<ShowAdsss>(ads => { ads.left_bottom = true; ads.unity = true; ads.android = true; });
-        O("Play_Button", 0, -1).With<SpriteRenderer>().With<BoxCollider>().With<tk2dButton>().With<JallyEffect>();
+        O("Play_Button", 0, -1).Sprite().Box().With<tk2dButton>().With<JallyEffect>();
         Sounds("coin");
         O("pony care (1)").With<AudioSource>(s => s.Play()).With<BgSoundScript>();
     }

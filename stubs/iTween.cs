@@ -15,7 +15,7 @@ public class iTween : MonoBehaviour
     string kind;
     bool local;
     Vector3[] points;
-    float time, elapsed;
+    float length, time, elapsed;
     LoopType loop;
 
     public static Hashtable Hash(params object[] args)
@@ -48,7 +48,8 @@ public class iTween : MonoBehaviour
         if (args["y"] != null) to.y = Convert.ToSingle(args["y"]);
         if (args["z"] != null) to.z = Convert.ToSingle(args["z"]);
         t.points = args["path"] is Vector3[] path ? path.Prepend(from).ToArray() : new[] { from, to };
-        t.time = args["speed"] != null ? Length(t.points) / Convert.ToSingle(args["speed"])
+        t.length = t.points.Skip(1).Select((p, i) => Vector3.Distance(t.points[i], p)).Sum();
+        t.time = args["speed"] != null ? t.length / Convert.ToSingle(args["speed"])
             : args["time"] != null ? Convert.ToSingle(args["time"]) : 1;
         t.loop = args["looptype"] is object l ? Enum.Parse<LoopType>(l.ToString(), true) : LoopType.none;
     }
@@ -70,7 +71,7 @@ public class iTween : MonoBehaviour
     {
         elapsed += Time.deltaTime;
         float f = elapsed >= time - 0.001f ? 1 : elapsed / time;
-        Value = f < 1 ? At(f * Length(points)) : points[^1];
+        Value = f < 1 ? At(f * length) : points[^1];
         if (f < 1) return;
         if (loop == LoopType.none) Destroy(this);
         elapsed = 0;
@@ -87,8 +88,6 @@ public class iTween : MonoBehaviour
         }
         return points[^1];
     }
-
-    static float Length(Vector3[] points) => points.Skip(1).Select((p, i) => Vector3.Distance(points[i], p)).Sum();
 
     public override string ToString() => $"iTween({kind} {(loop == LoopType.none ? "" : loop + " ")}to {points[^1]})";
 }
