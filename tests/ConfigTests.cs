@@ -49,6 +49,17 @@ public class ConfigTests : Game
     }
 
     [Fact]
+    public void RotationTurnsTheObjectToTheTargetsZAngle()
+    {
+        Load("LoadingScene");
+        var turned = new GameObject("turned").transform;
+        new GameObject("target").transform.eulerAngles = new Vector3(0, 0, 30);
+        Config._Rotation_Z_Angle(turned.gameObject, "target", 0.5f);
+        Player.Run(0.5f);
+        Assert.Equal(30, turned.eulerAngles.z, 2);
+    }
+
+    [Fact]
     public void ParentChangeKeepsTheWorldPosition()
     {
         Load("LoadingScene");

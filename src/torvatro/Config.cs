@@ -179,7 +179,7 @@ namespace torvatro
         #endregion
         #region rotation
    public static void _Rotation_Z_Angle(GameObject ob, string rotation, float time) {
-            iTween.MoveTo(ob, iTween.Hash("rotation", GameObject.Find(rotation).transform.rotation.z, "easeType", iTween.EaseType.linear, "time", time));
+            iTween.RotateTo(ob, iTween.Hash("z", GameObject.Find(rotation).transform.eulerAngles.z, "easeType", iTween.EaseType.linear, "time", time));
         }
         #endregion
         #endregion
