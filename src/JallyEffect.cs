@@ -12,7 +12,7 @@ public class JallyEffect : MonoBehaviour {
 	void Start () {
 		
 		iTween.ScaleTo(gameObject,iTween.Hash("x",gameObject.transform.localScale.x+ScaleEffectX, "y", gameObject.transform.localScale.y+ScaleEffectY, "time",time, "easeType", iTween.EaseType.easeInOutBounce, "looptype", iTween.LoopType.pingPong));
-		iTween.RotateTo(gameObject,iTween.Hash("z",gameObject.transform.localScale.z+RotateEffectZ, "time",time, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.pingPong));
+		iTween.RotateTo(gameObject,iTween.Hash("z",gameObject.transform.eulerAngles.z+RotateEffectZ, "time",time, "easeType", iTween.EaseType.easeInOutBack, "looptype", iTween.LoopType.pingPong));
 	}
 	
 	// Update is called once per frame

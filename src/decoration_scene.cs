@@ -18,10 +18,10 @@ public class decoration_scene : MonoBehaviour
     public GameObject[] panels;
 
     /// <summary>
-    /// Static, so the last opened panel index survives a scene reload and is hidden first by the
-    /// next grid_button call.
+    /// The open panel's index, hidden first by the next grid_button call; a reload starts again at
+    /// panel 0.
     /// </summary>
-    static int active_cell = 0;
+    int active_cell = 0;
 
     bool wing_flag=false;
     bool crown_flag = false;
@@ -35,11 +35,12 @@ public class decoration_scene : MonoBehaviour
 
 	void Update ()
 	{
-		// Clearing crown_flag stops Update from starting next_move again on every later frame; the
-		// other two flags stay true.
+		// Disabling this component stops Update from starting next_move again, on later frames or
+		// after another pick; next_move and the buttons still run.
 		if (wing_flag && bow_flag && crown_flag)
 		{
 			crown_flag=false;
+			enabled = false;
             StartCoroutine(next_move());
 		}
 	}

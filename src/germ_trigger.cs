@@ -77,12 +77,12 @@ IEnumerator	OnTriggerEnter(Collider col)
 	/// </summary>
 	void Germs_Movement()
 	{
-		iTween.MoveTo (GameObject.Find ("g1"), iTween.Hash ("path", iTweenPath.GetPath ("germ1"), "time", 22f, "looptype", iTween.LoopType.pingPong, "eastype", iTween.EaseType.linear));
+		iTween.MoveTo (GameObject.Find ("g1"), iTween.Hash ("path", iTweenPath.GetPath ("germ1"), "time", 22f, "looptype", iTween.LoopType.pingPong, "easeType", iTween.EaseType.linear));
 		iTween.MoveTo (GameObject.Find ("g2"), iTween.Hash ("path", iTweenPath.GetPath ("germ2"), "time", 30f, "looptype", iTween.LoopType.pingPong));
 		iTween.MoveTo (GameObject.Find ("g3"), iTween.Hash ("path", iTweenPath.GetPath ("germ3"), "time", 33f, "looptype", iTween.LoopType.pingPong));
 		iTween.MoveTo (GameObject.Find ("g4"), iTween.Hash ("path", iTweenPath.GetPath ("germ4"), "time", 40f, "looptype", iTween.LoopType.pingPong));
 		iTween.MoveTo (GameObject.Find ("g5"), iTween.Hash ("path", iTweenPath.GetPath ("germ5"), "time", 27f, "looptype", iTween.LoopType.pingPong));
-		iTween.MoveTo (GameObject.Find ("g1 (1)"), iTween.Hash ("path", iTweenPath.GetPath ("germ1"), "time", 32f, "looptype", iTween.LoopType.pingPong, "eastype", iTween.EaseType.linear));
+		iTween.MoveTo (GameObject.Find ("g1 (1)"), iTween.Hash ("path", iTweenPath.GetPath ("germ1"), "time", 32f, "looptype", iTween.LoopType.pingPong, "easeType", iTween.EaseType.linear));
 		iTween.MoveTo (GameObject.Find ("g2 (1)"), iTween.Hash ("path", iTweenPath.GetPath ("germ2"), "time", 40f, "looptype", iTween.LoopType.pingPong));
 		iTween.MoveTo (GameObject.Find ("g3 (1)"), iTween.Hash ("path", iTweenPath.GetPath ("germ3"), "time", 43f, "looptype", iTween.LoopType.pingPong));
 		iTween.MoveTo (GameObject.Find ("g4 (1)"), iTween.Hash ("path", iTweenPath.GetPath ("germ4"), "time", 50f, "looptype", iTween.LoopType.pingPong));

@@ -99,8 +99,8 @@ public class pony_trigger : MonoBehaviour {
                 // presents the next tool.
                 GameObject.Find("GameObject").GetComponent<wash_4>().polishing_objects[0].SetActive(true);
 
-                // Layer 678 brings the hand hint back for the next tool. The (2) and (3) branches
-                // skip this, since nothing follows them.
+                // Layer 678 brings the hand hint back for the next tool. The (3) branch skips this,
+                // since nothing follows it.
                 Config._change_layer("hand (1)", 678);
 
             }
@@ -153,6 +153,8 @@ public class pony_trigger : MonoBehaviour {
 
                 GameObject.Find("ear_tool_pos (2)").SetActive(false);
                 GameObject.Find("GameObject").GetComponent<wash_4>().polishing_objects[2].SetActive(true);
+
+                Config._change_layer("hand (1)", 678);
             }
 
             else if (col.gameObject.name == "ear_tool (3)")
