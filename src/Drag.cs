@@ -38,7 +38,7 @@ public GameObject target_object;
 
         // A single shared field holds the start position, so only one object can be dragged at a
         // time.
-        GameManager.Instance.is_old_position = gameObject.transform.position;
+        GameManager.Instance.drag_start_position = gameObject.transform.position;
 
         // Each tool's Animator is turned off while held and turned back on in OnMouseUp.
         if (gameObject.transform.name == "kanga (1)")
@@ -124,7 +124,7 @@ public GameObject target_object;
 
         // The snap back happens after ActionUpEvent, so listeners still see the drop position. The
         // object always returns, wherever it was dropped.
-        transform.position = GameManager.Instance.is_old_position;
+        transform.position = GameManager.Instance.drag_start_position;
 
         if (gameObject.transform.name == "kanga (1)")
         {

@@ -18,7 +18,7 @@ public class Drag1 : MonoBehaviour
             ActionDownEvent();
         // The press position is held on the shared GameManager, so only one drag at a time can be
         // snapped back correctly.
-        GameManager.Instance.is_old_position = gameObject.transform.position;
+        GameManager.Instance.drag_start_position = gameObject.transform.position;
     }
     private void OnMouseDrag()
     {
@@ -35,7 +35,7 @@ public class Drag1 : MonoBehaviour
         ActionUpEvent();
         // Snap back runs after the release handlers, so they still see where the object was
         // dropped.
-        gameObject.transform.position = GameManager.Instance.is_old_position;
+        gameObject.transform.position = GameManager.Instance.drag_start_position;
         Destroy(ob);
     }
 }

@@ -8,10 +8,10 @@ public class GameManager : MonoBehaviour
 {
     static GameManager instance;
 
-    public Vector3 is_old_position;
+    public Vector3 drag_start_position;
     public float fill_amount;
     public int fruit_wanted;
-    public int temp;
+    public int last_fruit_wanted;
 
     public static GameManager Instance
     {

@@ -79,7 +79,7 @@ if (GameManager.Instance.fruit_wanted == 0) {
 				// Range(0, 3) gives 0, 1 or 2, matching the three baskets and the three eats
 				// sprites.
 				GameManager.Instance.fruit_wanted = UnityEngine.Random.Range (0, 3);
-				GameManager.Instance.temp = GameManager.Instance.fruit_wanted;
+				GameManager.Instance.last_fruit_wanted = GameManager.Instance.fruit_wanted;
 				iTween.RotateTo(GameObject.Find("face1"),iTween.Hash("z",-3f,"easeType",iTween.EaseType.linear,"time",.3f,"looptype","pingpong"));
 				Config.play_sound ("girl_smile (1)");
 				yield return new WaitForSeconds(0.9f);
@@ -116,12 +116,13 @@ if (GameManager.Instance.fruit_wanted == 0) {
     }
    
     /// <summary>
-    /// Draws only 0 or 1 and reports whether it repeats the previous choice kept in temp.
+    /// Draws only 0 or 1 and reports whether it repeats the previous choice, kept in
+    /// last_fruit_wanted.
     /// </summary>
     bool Random_Again()
 	{
 		GameManager.Instance.fruit_wanted = UnityEngine.Random.Range (0, 2);
-		if (GameManager.Instance.temp == GameManager.Instance.fruit_wanted) {
+		if (GameManager.Instance.last_fruit_wanted == GameManager.Instance.fruit_wanted) {
 			return true;
 		}
 		return false;

@@ -66,7 +66,7 @@ if (GameManager.Instance.fruit_wanted == 0) {
 				// A value of 2 means water: the bowl and pony collider are enabled instead of a
 				// basket fruit.
 				GameManager.Instance.fruit_wanted = UnityEngine.Random.Range (0, 3);
-				GameManager.Instance.temp = GameManager.Instance.fruit_wanted;
+				GameManager.Instance.last_fruit_wanted = GameManager.Instance.fruit_wanted;
 				iTween.RotateTo(GameObject.Find("face1"),iTween.Hash("z",-3f,"easeType",iTween.EaseType.linear,"time",.3f,"looptype","pingpong"));
 				Config.play_sound ("girl_smile (1)");
 				yield return new WaitForSeconds(0.9f);
@@ -110,7 +110,7 @@ if (GameManager.Instance.fruit_wanted == 0) {
     bool Random_Again()
 	{
 		GameManager.Instance.fruit_wanted = UnityEngine.Random.Range (0, 2);
-		if (GameManager.Instance.temp == GameManager.Instance.fruit_wanted) {
+		if (GameManager.Instance.last_fruit_wanted == GameManager.Instance.fruit_wanted) {
 			return true;
 		}
 		return false;

@@ -180,10 +180,10 @@ public class pony_trigger : MonoBehaviour {
 
                 Config.play_sound("taske", 1);
 
-                // As in pony_eat_trigger, the result is 0, 1 or 2. It is kept in temp as well, and
-                // each value enables basket b1, b2 or b3.
+                // As in pony_eat_trigger, the result is 0, 1 or 2. It is kept in last_fruit_wanted as
+                // well, and each value enables basket b1, b2 or b3.
                 GameManager.Instance.fruit_wanted = Random.Range(0, 3);
-                GameManager.Instance.temp = GameManager.Instance.fruit_wanted;
+                GameManager.Instance.last_fruit_wanted = GameManager.Instance.fruit_wanted;
                 Config._Animation_Enable("think",false);
 
                   GameObject.Find("think").GetComponent<Animator>().Rebind();

@@ -10,7 +10,7 @@ public class wash_5 : MonoBehaviour {
 
 		// Random.Range with int bounds excludes the upper one, so the wish is 0, 1 or 2.
 		GameManager.Instance.fruit_wanted = Random.Range (0, 3);
-		GameManager.Instance.temp = GameManager.Instance.fruit_wanted;
+		GameManager.Instance.last_fruit_wanted = GameManager.Instance.fruit_wanted;
 
 		Config._Animation_Enable("think",false);
 		// Rebind resets the think animator so its animation starts over after being re-enabled.
