@@ -25,8 +25,8 @@ public class DecorationTests : Game
         Player.Run(1);
         Assert.False(Layout.Named("panel (3)").activeSelf);
         Assert.True(Layout.Named("panel (2)").activeSelf);
-        Assert.Equal(-2.56f, Layout.Named("crowns").transform.position.y);
-        Assert.Equal(-6, Layout.Named("wings").transform.position.y);
+        Assert.Equal(-2.56f, At("crowns").y);
+        Assert.Equal(-6, At("wings").y);
         Assert.True(Of<AudioSource>("button_coming (1)").isPlaying);
         Send("GameObject", "grid_button", 0);
         Assert.True(Layout.Named("panel (0)").activeSelf);
@@ -48,13 +48,13 @@ public class DecorationTests : Game
         {
             Send("GameObject", "Bow_Change", 0);
             Player.Run(1.9f);
-            Assert.Equal(-8, Layout.Named("home").transform.position.x);
+            Assert.Equal(-8, At("home").x);
             Player.Run(2);
         });
         Assert.Equal(scene.back_sprites[0], Of<SpriteRenderer>("22").sprite);
-        Assert.Equal(new Vector3(-3.5f, 2), Layout.Named("home").transform.position);
-        Assert.Equal(new Vector3(3.49f, 2), Layout.Named("replay").transform.position);
-        Assert.Equal(-13.49f, Layout.Named("mai").transform.position.x);
+        Assert.Equal(new Vector3(-3.5f, 2), At("home"));
+        Assert.Equal(new Vector3(3.49f, 2), At("replay"));
+        Assert.Equal(-13.49f, At("mai").x);
         Assert.True(Of<AudioSource>("yee").isPlaying);
         Assert.True(Of<ParticleSystem>("Gud").isPlaying);
         Assert.Single(Regex.Matches(printed, "Unity ad shown"));

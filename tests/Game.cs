@@ -27,4 +27,6 @@ public abstract class Game
     }
 
     protected static T Of<T>(string name) where T : Component => Layout.Named(name).GetComponent<T>();
+
+    protected static Vector3 At(string name) => Layout.Named(name).transform.position;
 }

@@ -23,8 +23,6 @@ public class Wash1Tests : Game
         Player.Run(5.5f);
     }
 
-    static Vector3 At(string name) => Layout.Named(name).transform.position;
-
     [Fact]
     public void FourteenFlowersFallAndUnlockTheNails()
     {

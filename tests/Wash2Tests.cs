@@ -51,7 +51,7 @@ public class Wash2Tests : Game
         Assert.Null(Of<Drag>("shower_tool"));
         Assert.False(Of<BoxCollider>("bubble (343)").enabled);
         Player.Run(0.6f);
-        Assert.Equal(Layout.Named("nail_tool_pos").transform.position, Layout.Named("shower_tool").transform.position);
+        Assert.Equal(At("nail_tool_pos"), At("shower_tool"));
         Assert.True(Of<BoxCollider>("bubble (343)").enabled);
         Assert.True(Of<BoxCollider>("brush").enabled);
         Assert.True(Of<Animator>("brush").enabled);
@@ -93,9 +93,9 @@ public class Wash2Tests : Game
         Player.Run(1.1f);
         Assert.True(Of<ParticleSystem>("Gud").isPlaying);
         Assert.Null(Of<Drag>("drayer"));
-        Assert.Equal(Layout.Named("drayer_pos").transform.position, Layout.Named("drayer").transform.position);
+        Assert.Equal(At("drayer_pos"), At("drayer"));
         Assert.False(Of<AudioSource>("towel (1)").isPlaying);
-        Assert.Equal(new Vector3(3.7f, -2.61f), Layout.Named("next_button").transform.position);
+        Assert.Equal(new Vector3(3.7f, -2.61f), At("next_button"));
         Player.MouseUp();
     }
 

@@ -47,9 +47,9 @@ public class Wash3Tests : Game
         Player.MouseUp();
         Player.Run(0.5f);
         Assert.Null(Of<Drag>("drayer_tool"));
-        Assert.Equal(Layout.Named("drayer_tool_pos").transform.position, Layout.Named("drayer_tool").transform.position);
+        Assert.Equal(At("drayer_tool_pos"), At("drayer_tool"));
         Assert.False(Of<ParticleSystem>("Steam").isPlaying);
-        Assert.Equal(new Vector3(10, 10), Layout.Named("fill").transform.position);
+        Assert.Equal(new Vector3(10, 10), At("fill"));
         Assert.True(Of<BoxCollider>("kangi").enabled);
         Assert.True(Of<Animator>("kangi").enabled);
     }
@@ -63,7 +63,7 @@ public class Wash3Tests : Game
         Assert.True(Of<AudioSource>("ranfa (1)").isPlaying);
         Comb();
         Assert.Null(Of<Drag>("kangi"));
-        Assert.Equal(Layout.Named("kangi_pos").transform.position, Layout.Named("kangi").transform.position);
+        Assert.Equal(At("kangi_pos"), At("kangi"));
         Assert.True(Of<BoxCollider>("ear_tool").enabled);
         Assert.True(Of<Animator>("arrow").enabled);
     }
@@ -74,15 +74,15 @@ public class Wash3Tests : Game
         Zoomed();
         Assert.False(Of<SpriteRenderer>("arrow").enabled);
         Assert.False(Layout.Named("fill").activeSelf);
-        Assert.Equal(new Vector3(3.5f, -8.6f), Layout.Named("GameObject").transform.position);
+        Assert.Equal(new Vector3(3.5f, -8.6f), At("GameObject"));
         Assert.Equal(new Vector3(3.73f, 3.73f, 1), Layout.Named("GameObject").transform.localScale);
         Assert.Equal(new Vector3(1, 1, 1), Layout.Named("circle").transform.localScale);
         Assert.True(Layout.Named("g5").activeInHierarchy);
-        Assert.Equal(new Vector3(10, 10), Layout.Named("ear_tool").transform.position);
+        Assert.Equal(new Vector3(10, 10), At("ear_tool"));
         Assert.True(Of<AudioSource>("laugh7").isPlaying);
-        var germ = Layout.Named("g2").transform.position;
+        var germ = At("g2");
         Player.Run(1);
-        Assert.NotEqual(germ, Layout.Named("g2").transform.position);
+        Assert.NotEqual(germ, At("g2"));
     }
 
     [Fact]
@@ -100,14 +100,14 @@ public class Wash3Tests : Game
         Assert.False(Of<SpriteRenderer>("lase").enabled);
         Laser("g3");
         Assert.True(Of<ParticleSystem>("exposion").isPlaying);
-        Assert.Equal(Layout.Named("g3").transform.position, Layout.Named("exposion").transform.position);
+        Assert.Equal(At("g3"), At("exposion"));
         Assert.False(Of<BoxCollider>("g3").enabled);
         Assert.False(Layout.Named("g31").activeSelf);
         foreach (var germ in new[] { "g1", "g2", "g4 (1)" }) Laser(germ);
         Player.Run(1.1f);
         Assert.Null(Of<Drag>("ear_tool (1))"));
-        Assert.Equal(10, Layout.Named("ear_tool (1))").transform.position.x);
-        Assert.Equal(new Vector3(4.11f, -2.2f), Layout.Named("next_button").transform.position);
+        Assert.Equal(10, At("ear_tool (1))").x);
+        Assert.Equal(new Vector3(4.11f, -2.2f), At("next_button"));
         Assert.False(Of<SpriteRenderer>("in").enabled);
         Player.MouseUp();
     }

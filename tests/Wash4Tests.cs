@@ -56,7 +56,7 @@ public class Wash4Tests : Game
         Assert.True(Of<ParticleSystem>("Gud").isPlaying);
         Player.Run(2.6f);
         Assert.False(Layout.Named("ear_tool_pos").activeSelf);
-        Assert.Equal(Layout.Named("ear_tool_poss").transform.position, Layout.Named("ear_tool_pos").transform.position);
+        Assert.Equal(At("ear_tool_poss"), At("ear_tool_pos"));
         Assert.True(Layout.Named("ear_tool (1)").activeSelf);
         Assert.False(Layout.Named("ear_tool (2)").activeSelf);
     }
@@ -101,11 +101,11 @@ public class Wash4Tests : Game
         Groomed();
         for (int i = 0; i < 5; i++) Feed();
         Assert.Equal(1f, Of<Image>("loadingBarFront").fillAmount);
-        Assert.Equal(8, Layout.Named("next_button").transform.position.x);
+        Assert.Equal(8, At("next_button").x);
         Feed();
         Assert.Equal(1f, GameManager.Instance.fill_amount);
-        Assert.Equal(new Vector3(3.84f, -0.9f), Layout.Named("next_button").transform.position);
-        Assert.Equal(new Vector3(-2.58f, -0.9f), Layout.Named("back_button").transform.position);
+        Assert.Equal(new Vector3(3.84f, -0.9f), At("next_button"));
+        Assert.Equal(new Vector3(-2.58f, -0.9f), At("back_button"));
     }
 
     [Fact]

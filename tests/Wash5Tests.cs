@@ -72,7 +72,7 @@ public class Wash5Tests : Game
         Assert.Equal(0.2f, Of<Image>("loadingBarFront").fillAmount);
         Assert.Null(bowl.GetComponent<Drag>());
         Player.Run(1);
-        Assert.Equal(Layout.Named("water_bowl_pos").transform.position, bowl.transform.position);
+        Assert.Equal(At("water_bowl_pos"), bowl.transform.position);
         Assert.Equal(new Vector3(0.8f, 0.8f, 1), bowl.transform.localScale);
         Assert.False(Layout.Named("pony").activeSelf);
         Assert.True(Layout.Named("drink_pony").activeSelf);
@@ -89,10 +89,10 @@ public class Wash5Tests : Game
     {
         LoadWishing(wish => true);
         for (int i = 0; i < 5; i++) Serve();
-        Assert.Equal(8, Layout.Named("next_button").transform.position.x);
+        Assert.Equal(8, At("next_button").x);
         Serve();
-        Assert.Equal(new Vector3(4.11f, -2.2f), Layout.Named("next_button").transform.position);
-        Assert.Equal(new Vector3(-4.12f, -2.2f), Layout.Named("back_button").transform.position);
+        Assert.Equal(new Vector3(4.11f, -2.2f), At("next_button"));
+        Assert.Equal(new Vector3(-4.12f, -2.2f), At("back_button"));
     }
 
     [Fact]
