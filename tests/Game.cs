@@ -26,6 +26,12 @@ public abstract class Game
         Assert.Equal(loaded, Application.loadedLevelName);
     }
 
+    /// <summary>Touches the zone with each of name (1) to name (count).</summary>
+    protected static void TouchAll(string zone, string name, int count)
+    {
+        for (int i = 1; i <= count; i++) Player.Touch(zone, $"{name} ({i})");
+    }
+
     protected static T Of<T>(string name) where T : Component => Layout.Named(name).GetComponent<T>();
 
     protected static Vector3 At(string name) => Layout.Named(name).transform.position;

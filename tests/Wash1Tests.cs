@@ -6,7 +6,7 @@ public class Wash1Tests : Game
     static void Brush()
     {
         Player.MouseDown("kanga (1)");
-        for (int i = 1; i <= 14; i++) Player.Touch("kanga", $"flower ({i})");
+        TouchAll("kanga", "flower", 14);
         Player.MouseUp();
         Player.Run(2.1f);
     }
@@ -109,7 +109,7 @@ public class Wash1Tests : Game
     public void AFlowerOrANailCountsOnce()
     {
         Load("wash_1");
-        for (int i = 1; i <= 13; i++) Player.Touch("kanga", $"flower ({i})");
+        TouchAll("kanga", "flower", 13);
         Player.Leave("kanga", "flower (1)");
         Player.Touch("kanga", "flower (1)");
         Player.Run(1.1f);

@@ -3,11 +3,6 @@ using Xunit;
 
 public class Wash2Tests : Game
 {
-    static void TouchAll(string zone, string name, int count)
-    {
-        for (int i = 1; i <= count; i++) Player.Touch(zone, $"{name} ({i})");
-    }
-
     static void Shower()
     {
         Load("wash_2");

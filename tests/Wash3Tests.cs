@@ -5,7 +5,7 @@ public class Wash3Tests : Game
 {
     static void Comb(int hairs = 54)
     {
-        for (int i = 1; i <= hairs; i++) Player.Touch("kangi", $"rough_hair ({i})");
+        TouchAll("kangi", "rough_hair", hairs);
         Player.Run(1.1f);
     }
 
